@@ -293,7 +293,7 @@ namespace GearsTrain
 			int keyZ2 = GTrain.mGPs[mCurPair - 1].mValueForDXF.Z2;
 
 			//平歯車
-			if(mPairType == GTrain.PairType.Parallel)
+			if(mPairType == GTrain.PairType.Spur)
 			{
 				mItemTextList.Add("平歯車");
 				mItemTextList.Add("m=" + mMn.ToString());

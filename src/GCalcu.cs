@@ -118,6 +118,24 @@ namespace GearsTrain
         }
 
         /// <summary>
+        /// 文字列の長さを統一する
+        /// </summary>
+        /// <param name="names">文字列</param>
+        /// <param name="maxLength">全体を合わせた長さ</param>
+        internal static void makeArraySameLength(ref string[] names, int maxLength)
+        {
+            // 長さを揃える（空の項目も空白で埋める。長い項目はそのまま）
+            for (int index = 0; index < names.Length; index++)
+            {
+                int space = maxLength - countStringLength(names[index]);
+                if (space > 0)
+                {
+                    names[index] += new string(' ', space);
+                }
+            }
+        }
+
+        /// <summary>
         /// 文字列の長さを統一す　wave
         /// </summary>
         /// <param name="names">文字列</param>

@@ -1,4 +1,3 @@
-using GTrain;
 using System;
 
 namespace GearsTrain
