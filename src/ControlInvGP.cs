@@ -1159,7 +1159,7 @@ namespace GearsTrain
             textBoxDeltaA2.Visible = false;
 
             AutoScaleDimensions = new SizeF(6F, 12F);
-            AutoScaleMode = AutoScaleMode.Font;
+            AutoScaleMode = AutoScaleMode.None;
             BackColor = SystemColors.Window;
             Controls.Add(labelDeltaA2);
             Controls.Add(textBoxDeltaA2);

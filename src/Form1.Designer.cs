@@ -28,21 +28,258 @@ namespace GearsTrain
         /// </summary>
         private void InitializeComponent()
         {
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPageGTrain = new System.Windows.Forms.TabPage();
+            this.labelGTName = new System.Windows.Forms.Label();
+            this.textBoxGTName = new System.Windows.Forms.TextBox();
+            this.labelGTLength = new System.Windows.Forms.Label();
+            this.numericUpDownGTLength = new System.Windows.Forms.NumericUpDown();
+            this.dataGridViewGTrain = new System.Windows.Forms.DataGridView();
+            this.ColumnType = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.ColumnZ1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnZ2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnEffi = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.labelInOut = new System.Windows.Forms.Label();
+            this.buttonPreCalcu = new System.Windows.Forms.Button();
+            this.buttonPreCalcuReverse = new System.Windows.Forms.Button();
+            this.buttonSetGTrain = new System.Windows.Forms.Button();
+            this.buttonCalcuGTrain = new System.Windows.Forms.Button();
+            this.labelNote = new System.Windows.Forms.Label();
+            this.textBoxNote = new System.Windows.Forms.TextBox();
+            this.textBoxGTOutput = new System.Windows.Forms.TextBox();
+            this.tabControl1.SuspendLayout();
+            this.tabPageGTrain.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownGTLength)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGTrain)).BeginInit();
             this.SuspendLayout();
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.tabPageGTrain);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(0, 0);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(1140, 680);
+            this.tabControl1.TabIndex = 0;
+            // 
+            // tabPageGTrain
+            // 
+            this.tabPageGTrain.Controls.Add(this.labelGTName);
+            this.tabPageGTrain.Controls.Add(this.textBoxGTName);
+            this.tabPageGTrain.Controls.Add(this.labelGTLength);
+            this.tabPageGTrain.Controls.Add(this.numericUpDownGTLength);
+            this.tabPageGTrain.Controls.Add(this.dataGridViewGTrain);
+            this.tabPageGTrain.Controls.Add(this.labelInOut);
+            this.tabPageGTrain.Controls.Add(this.buttonPreCalcu);
+            this.tabPageGTrain.Controls.Add(this.buttonPreCalcuReverse);
+            this.tabPageGTrain.Controls.Add(this.buttonSetGTrain);
+            this.tabPageGTrain.Controls.Add(this.buttonCalcuGTrain);
+            this.tabPageGTrain.Controls.Add(this.labelNote);
+            this.tabPageGTrain.Controls.Add(this.textBoxNote);
+            this.tabPageGTrain.Controls.Add(this.textBoxGTOutput);
+            this.tabPageGTrain.Location = new System.Drawing.Point(4, 22);
+            this.tabPageGTrain.Name = "tabPageGTrain";
+            this.tabPageGTrain.Size = new System.Drawing.Size(1132, 654);
+            this.tabPageGTrain.TabIndex = 0;
+            this.tabPageGTrain.Text = "歯車列";
+            this.tabPageGTrain.UseVisualStyleBackColor = true;
+            // 
+            // labelGTName
+            // 
+            this.labelGTName.AutoSize = true;
+            this.labelGTName.Location = new System.Drawing.Point(10, 15);
+            this.labelGTName.Name = "labelGTName";
+            this.labelGTName.Size = new System.Drawing.Size(77, 12);
+            this.labelGTName.TabIndex = 0;
+            this.labelGTName.Text = "歯車列の名称";
+            // 
+            // textBoxGTName
+            // 
+            this.textBoxGTName.Location = new System.Drawing.Point(100, 12);
+            this.textBoxGTName.Name = "textBoxGTName";
+            this.textBoxGTName.Size = new System.Drawing.Size(250, 19);
+            this.textBoxGTName.TabIndex = 1;
+            // 
+            // labelGTLength
+            // 
+            this.labelGTLength.AutoSize = true;
+            this.labelGTLength.Location = new System.Drawing.Point(10, 42);
+            this.labelGTLength.Name = "labelGTLength";
+            this.labelGTLength.Size = new System.Drawing.Size(41, 12);
+            this.labelGTLength.TabIndex = 2;
+            this.labelGTLength.Text = "総段数";
+            // 
+            // numericUpDownGTLength
+            // 
+            this.numericUpDownGTLength.Location = new System.Drawing.Point(100, 40);
+            this.numericUpDownGTLength.Maximum = new decimal(new int[] { 7, 0, 0, 0 });
+            this.numericUpDownGTLength.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numericUpDownGTLength.Name = "numericUpDownGTLength";
+            this.numericUpDownGTLength.Size = new System.Drawing.Size(60, 19);
+            this.numericUpDownGTLength.TabIndex = 3;
+            this.numericUpDownGTLength.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // dataGridViewGTrain
+            // 
+            this.dataGridViewGTrain.AllowUserToAddRows = false;
+            this.dataGridViewGTrain.AllowUserToDeleteRows = false;
+            this.dataGridViewGTrain.AllowUserToResizeRows = false;
+            this.dataGridViewGTrain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewGTrain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ColumnType,
+            this.ColumnZ1,
+            this.ColumnZ2,
+            this.ColumnEffi});
+            this.dataGridViewGTrain.Location = new System.Drawing.Point(10, 70);
+            this.dataGridViewGTrain.Name = "dataGridViewGTrain";
+            this.dataGridViewGTrain.RowHeadersWidth = 60;
+            this.dataGridViewGTrain.RowTemplate.Height = 21;
+            this.dataGridViewGTrain.Size = new System.Drawing.Size(520, 240);
+            this.dataGridViewGTrain.TabIndex = 4;
+            // 
+            // ColumnType
+            // 
+            this.ColumnType.HeaderText = "歯車対の種類";
+            this.ColumnType.Name = "ColumnType";
+            this.ColumnType.Width = 170;
+            // 
+            // ColumnZ1
+            // 
+            this.ColumnZ1.HeaderText = "駆動歯車歯数";
+            this.ColumnZ1.Name = "ColumnZ1";
+            this.ColumnZ1.Width = 95;
+            // 
+            // ColumnZ2
+            // 
+            this.ColumnZ2.HeaderText = "被動歯車歯数";
+            this.ColumnZ2.Name = "ColumnZ2";
+            this.ColumnZ2.Width = 95;
+            // 
+            // ColumnEffi
+            // 
+            this.ColumnEffi.HeaderText = "伝達効率";
+            this.ColumnEffi.Name = "ColumnEffi";
+            this.ColumnEffi.Width = 80;
+            // 
+            // labelInOut
+            // 
+            this.labelInOut.AutoSize = true;
+            this.labelInOut.Location = new System.Drawing.Point(10, 315);
+            this.labelInOut.Name = "labelInOut";
+            this.labelInOut.Size = new System.Drawing.Size(400, 12);
+            this.labelInOut.TabIndex = 5;
+            this.labelInOut.Text = "入力・出力の行：駆動歯車歯数の列に回転数（ｍｉｎ⁻¹）、被動歯車歯数の列にトルク（Ｎ・ｍｍ）";
+            // 
+            // buttonPreCalcu
+            // 
+            this.buttonPreCalcu.Location = new System.Drawing.Point(10, 335);
+            this.buttonPreCalcu.Name = "buttonPreCalcu";
+            this.buttonPreCalcu.Size = new System.Drawing.Size(120, 25);
+            this.buttonPreCalcu.TabIndex = 6;
+            this.buttonPreCalcu.Text = "順計算（入力→出力）";
+            this.buttonPreCalcu.UseVisualStyleBackColor = true;
+            this.buttonPreCalcu.Click += new System.EventHandler(this.buttonPreCalcu_Click);
+            // 
+            // buttonPreCalcuReverse
+            // 
+            this.buttonPreCalcuReverse.Location = new System.Drawing.Point(140, 335);
+            this.buttonPreCalcuReverse.Name = "buttonPreCalcuReverse";
+            this.buttonPreCalcuReverse.Size = new System.Drawing.Size(120, 25);
+            this.buttonPreCalcuReverse.TabIndex = 7;
+            this.buttonPreCalcuReverse.Text = "逆計算（出力→入力）";
+            this.buttonPreCalcuReverse.UseVisualStyleBackColor = true;
+            this.buttonPreCalcuReverse.Click += new System.EventHandler(this.buttonPreCalcuReverse_Click);
+            // 
+            // buttonSetGTrain
+            // 
+            this.buttonSetGTrain.Location = new System.Drawing.Point(270, 335);
+            this.buttonSetGTrain.Name = "buttonSetGTrain";
+            this.buttonSetGTrain.Size = new System.Drawing.Size(120, 25);
+            this.buttonSetGTrain.TabIndex = 8;
+            this.buttonSetGTrain.Text = "設定";
+            this.buttonSetGTrain.UseVisualStyleBackColor = true;
+            this.buttonSetGTrain.Click += new System.EventHandler(this.buttonSetGTrain_Click);
+            // 
+            // buttonCalcuGTrain
+            // 
+            this.buttonCalcuGTrain.Location = new System.Drawing.Point(400, 335);
+            this.buttonCalcuGTrain.Name = "buttonCalcuGTrain";
+            this.buttonCalcuGTrain.Size = new System.Drawing.Size(130, 25);
+            this.buttonCalcuGTrain.TabIndex = 9;
+            this.buttonCalcuGTrain.Text = "歯車列の計算結果";
+            this.buttonCalcuGTrain.UseVisualStyleBackColor = true;
+            this.buttonCalcuGTrain.Click += new System.EventHandler(this.buttonCalcuGTrain_Click);
+            // 
+            // labelNote
+            // 
+            this.labelNote.AutoSize = true;
+            this.labelNote.Location = new System.Drawing.Point(10, 375);
+            this.labelNote.Name = "labelNote";
+            this.labelNote.Size = new System.Drawing.Size(41, 12);
+            this.labelNote.TabIndex = 10;
+            this.labelNote.Text = "備　考";
+            // 
+            // textBoxNote
+            // 
+            this.textBoxNote.AcceptsReturn = true;
+            this.textBoxNote.Location = new System.Drawing.Point(10, 392);
+            this.textBoxNote.Multiline = true;
+            this.textBoxNote.Name = "textBoxNote";
+            this.textBoxNote.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.textBoxNote.Size = new System.Drawing.Size(520, 250);
+            this.textBoxNote.TabIndex = 11;
+            // 
+            // textBoxGTOutput
+            // 
+            this.textBoxGTOutput.Location = new System.Drawing.Point(545, 10);
+            this.textBoxGTOutput.Multiline = true;
+            this.textBoxGTOutput.Name = "textBoxGTOutput";
+            this.textBoxGTOutput.ReadOnly = true;
+            this.textBoxGTOutput.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.textBoxGTOutput.Size = new System.Drawing.Size(580, 632);
+            this.textBoxGTOutput.TabIndex = 12;
+            this.textBoxGTOutput.WordWrap = false;
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1100, 700);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.ClientSize = new System.Drawing.Size(1140, 680);
+            this.Controls.Add(this.tabControl1);
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "歯車列計算";
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.tabControl1.ResumeLayout(false);
+            this.tabPageGTrain.ResumeLayout(false);
+            this.tabPageGTrain.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownGTLength)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGTrain)).EndInit();
             this.ResumeLayout(false);
 
         }
 
         #endregion
+
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabPageGTrain;
+        private System.Windows.Forms.Label labelGTName;
+        private System.Windows.Forms.TextBox textBoxGTName;
+        private System.Windows.Forms.Label labelGTLength;
+        private System.Windows.Forms.NumericUpDown numericUpDownGTLength;
+        private System.Windows.Forms.DataGridView dataGridViewGTrain;
+        private System.Windows.Forms.DataGridViewComboBoxColumn ColumnType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnZ1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnZ2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnEffi;
+        private System.Windows.Forms.Label labelInOut;
+        private System.Windows.Forms.Button buttonPreCalcu;
+        private System.Windows.Forms.Button buttonPreCalcuReverse;
+        private System.Windows.Forms.Button buttonSetGTrain;
+        private System.Windows.Forms.Button buttonCalcuGTrain;
+        private System.Windows.Forms.Label labelNote;
+        private System.Windows.Forms.TextBox textBoxNote;
+        private System.Windows.Forms.TextBox textBoxGTOutput;
     }
 }
