@@ -28,6 +28,19 @@ namespace GearsTrain
         /// </summary>
         private void InitializeComponent()
         {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemNew = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItemCsv = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemDxf = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemDxfWhite = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItemExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemSetting = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemFont = new System.Windows.Forms.ToolStripMenuItem();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPageGTrain = new System.Windows.Forms.TabPage();
             this.labelGTName = new System.Windows.Forms.Label();
@@ -47,17 +60,118 @@ namespace GearsTrain
             this.labelNote = new System.Windows.Forms.Label();
             this.textBoxNote = new System.Windows.Forms.TextBox();
             this.textBoxGTOutput = new System.Windows.Forms.TextBox();
+            this.menuStrip1.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabPageGTrain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownGTLength)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGTrain)).BeginInit();
             this.SuspendLayout();
             // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemFile,
+            this.toolStripMenuItemSetting});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1140, 24);
+            this.menuStrip1.TabIndex = 1;
+            // 
+            // toolStripMenuItemFile
+            // 
+            this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemNew,
+            this.toolStripMenuItemOpen,
+            this.toolStripMenuItemSave,
+            this.toolStripSeparator1,
+            this.toolStripMenuItemCsv,
+            this.toolStripMenuItemDxf,
+            this.toolStripMenuItemDxfWhite,
+            this.toolStripSeparator2,
+            this.toolStripMenuItemExit});
+            this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
+            this.toolStripMenuItemFile.Size = new System.Drawing.Size(85, 20);
+            this.toolStripMenuItemFile.Text = "ファイル(&F)";
+            // 
+            // toolStripMenuItemNew
+            // 
+            this.toolStripMenuItemNew.Name = "toolStripMenuItemNew";
+            this.toolStripMenuItemNew.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemNew.Text = "新規(&N)";
+            this.toolStripMenuItemNew.Click += new System.EventHandler(this.toolStripMenuItemNew_Click);
+            // 
+            // toolStripMenuItemOpen
+            // 
+            this.toolStripMenuItemOpen.Name = "toolStripMenuItemOpen";
+            this.toolStripMenuItemOpen.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemOpen.Text = "開く(&O)...";
+            this.toolStripMenuItemOpen.Click += new System.EventHandler(this.toolStripMenuItemOpen_Click);
+            // 
+            // toolStripMenuItemSave
+            // 
+            this.toolStripMenuItemSave.Name = "toolStripMenuItemSave";
+            this.toolStripMenuItemSave.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemSave.Text = "保存(&S)...";
+            this.toolStripMenuItemSave.Click += new System.EventHandler(this.toolStripMenuItemSave_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(177, 6);
+            // 
+            // toolStripMenuItemCsv
+            // 
+            this.toolStripMenuItemCsv.Name = "toolStripMenuItemCsv";
+            this.toolStripMenuItemCsv.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemCsv.Text = "CSV出力(&C)...";
+            this.toolStripMenuItemCsv.Click += new System.EventHandler(this.toolStripMenuItemCsv_Click);
+            // 
+            // toolStripMenuItemDxf
+            // 
+            this.toolStripMenuItemDxf.Name = "toolStripMenuItemDxf";
+            this.toolStripMenuItemDxf.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemDxf.Text = "DXF出力(&D)...";
+            this.toolStripMenuItemDxf.Click += new System.EventHandler(this.toolStripMenuItemDxf_Click);
+            // 
+            // toolStripMenuItemDxfWhite
+            // 
+            this.toolStripMenuItemDxfWhite.Name = "toolStripMenuItemDxfWhite";
+            this.toolStripMenuItemDxfWhite.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemDxfWhite.Text = "DXFの外形線を白にする";
+            this.toolStripMenuItemDxfWhite.CheckOnClick = true;
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(177, 6);
+            // 
+            // toolStripMenuItemExit
+            // 
+            this.toolStripMenuItemExit.Name = "toolStripMenuItemExit";
+            this.toolStripMenuItemExit.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemExit.Text = "終了(&X)";
+            this.toolStripMenuItemExit.Click += new System.EventHandler(this.toolStripMenuItemExit_Click);
+            // 
+            // toolStripMenuItemSetting
+            // 
+            this.toolStripMenuItemSetting.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemFont});
+            this.toolStripMenuItemSetting.Name = "toolStripMenuItemSetting";
+            this.toolStripMenuItemSetting.Size = new System.Drawing.Size(57, 20);
+            this.toolStripMenuItemSetting.Text = "設定(&S)";
+            // 
+            // toolStripMenuItemFont
+            // 
+            this.toolStripMenuItemFont.Name = "toolStripMenuItemFont";
+            this.toolStripMenuItemFont.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItemFont.Text = "出力フォント(&F)...";
+            this.toolStripMenuItemFont.Click += new System.EventHandler(this.toolStripMenuItemFont_Click);
+            // 
             // tabControl1
             // 
             this.tabControl1.Controls.Add(this.tabPageGTrain);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl1.Location = new System.Drawing.Point(0, 0);
+            this.tabControl1.Location = new System.Drawing.Point(0, 24);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(1140, 680);
@@ -245,23 +359,41 @@ namespace GearsTrain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(1140, 680);
+            this.ClientSize = new System.Drawing.Size(1140, 704);
             this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "歯車列計算";
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.tabControl1.ResumeLayout(false);
             this.tabPageGTrain.ResumeLayout(false);
             this.tabPageGTrain.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownGTLength)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGTrain)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
 
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemNew;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOpen;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSave;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemCsv;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDxf;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemDxfWhite;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExit;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSetting;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFont;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPageGTrain;
         private System.Windows.Forms.Label labelGTName;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace GearsTrain
@@ -207,6 +208,229 @@ namespace GearsTrain
             return value == null ? "" : value.ToString();
         }
         // 歯車列
+        //=====================================================================
+
+        //=====================================================================
+        // メニュー
+
+        private void toolStripMenuItemNew_Click(object sender, EventArgs e)
+        {
+            clearGTrain();
+        }
+
+        private void toolStripMenuItemOpen_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "XMLファイル (*.xml)|*.xml";
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    openFile(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void toolStripMenuItemSave_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "XMLファイル (*.xml)|*.xml";
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    saveFile(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void toolStripMenuItemCsv_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "CSVファイル (*.csv)|*.csv";
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    outputCsvFile(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void toolStripMenuItemDxf_Click(object sender, EventArgs e)
+        {
+            // 作図する歯車対はすべて計算３まで済んでいること（DXFの値は計算３で決まる）
+            int pair = getPairNotCalculated3();
+            if (pair != 0)
+            {
+                MessageBox.Show(pair.ToString() + " 段の計算３が実行されていません。", "情報", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "DXFファイル (*.dxf)|*.dxf";
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    DxfFile dxf = new DxfFile(dialog.FileName, tabControl1.SelectedIndex, toolStripMenuItemDxfWhite.Checked);
+                    dxf.makeFile();
+                    dxf.outputFile();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        private void toolStripMenuItemExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void toolStripMenuItemFont_Click(object sender, EventArgs e)
+        {
+            using (FontDialog dialog = new FontDialog())
+            {
+                dialog.Font = Properties.Settings.Default.prOutputFont;
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                Properties.Settings.Default.prOutputFont = dialog.Font;
+                Properties.Settings.Default.Save();
+                setOutputFont(dialog.Font);
+            }
+        }
+
+        /// <summary>
+        /// 新規：歯車列、歯車対ページ、表、出力、備考を空にする
+        /// </summary>
+        internal void clearGTrain()
+        {
+            GTrain.allClear();
+            GTrain.mOutputText = "";
+            setPages(new GTrain.PairType[0]);
+            textBoxGTName.Text = "";
+            numericUpDownGTLength.Value = 1;
+            foreach (DataGridViewRow row in dataGridViewGTrain.Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells) cell.Value = null;
+            }
+            textBoxGTOutput.Text = "";
+            textBoxNote.Text = "";
+        }
+
+        /// <summary>
+        /// 設計ファイルを開き、歯車列と歯車対ページを作り直す
+        /// </summary>
+        internal void openFile(string fileName)
+        {
+            XmlFile xml = new XmlFile();
+            xml.readXmlFile(fileName);
+            string[] gt = xml.getValueDataTableGTClas();
+            List<string[]> rows = xml.getValueDataTableGPPageHeli();
+
+            // 種類は「Spur,Helical,」の形（最後の空の項目は使わない）
+            string[] typeNames = gt[2].Split(',');
+            GTrain.PairType[] types = new GTrain.PairType[int.Parse(gt[1])];
+            for (int i = 0; i < types.Length; i++)
+            {
+                types[i] = GTrain.getPairType(typeNames[i]);
+            }
+
+            clearGTrain();
+            GTrain.setGTrain(gt[0], gt[1], types);
+
+            // 表：種類、各段の歯数、１段の入力回転数とトルク（行の値は段、種類の後に続く）
+            textBoxGTName.Text = gt[0];
+            numericUpDownGTLength.Value = types.Length;
+            foreach (string[] row in rows)
+            {
+                int i = int.Parse(row[0]) - 1;
+                dataGridViewGTrain.Rows[i].Cells[colType].Value = GTrain.getPairTypeName(types[i]);
+                dataGridViewGTrain.Rows[i].Cells[colZ1].Value = row[2 + 9];
+                dataGridViewGTrain.Rows[i].Cells[colZ2].Value = row[2 + 10];
+                if (i == 0)
+                {
+                    dataGridViewGTrain.Rows[GTrain.mPairMaxCount].Cells[colZ1].Value = row[2 + 23];
+                    dataGridViewGTrain.Rows[GTrain.mPairMaxCount].Cells[colZ2].Value = row[2 + 24];
+                }
+            }
+
+            setPages(types);
+            foreach (string[] row in rows)
+            {
+                string[] values = new string[row.Length - 2];
+                Array.Copy(row, 2, values, 0, values.Length);
+                mPages[int.Parse(row[0]) - 1].setValueObjectGPPageHeli(values);
+            }
+        }
+
+        /// <summary>
+        /// 歯車列と各歯車対ページの入力値・出力を設計ファイルに保存する
+        /// </summary>
+        internal void saveFile(string fileName)
+        {
+            XmlFile xml = new XmlFile();
+            GTrain.setValueXmlFileGTClas(ref xml);
+            foreach (ControlInvGP page in mPages)
+            {
+                page.setValueXmlFileGPPageHeli(ref xml);
+            }
+            xml.writeXmlFile(fileName);
+        }
+
+        /// <summary>
+        /// CSV出力：歯車列タブでは歯車列と全歯車対、段のタブではその歯車対
+        /// </summary>
+        internal void outputCsvFile(string fileName)
+        {
+            // 各歯車対の出力はページに表示されている文章（ファイルから開いた結果を含む）
+            for (int i = 0; i < mPages.Count; i++)
+            {
+                GTrain.mGPs[i].mOutputText = mPages[i].getOutputText();
+            }
+            CsvFile csv = new CsvFile(fileName, tabControl1.SelectedIndex, textBoxNote.Text);
+            csv.makeFile();
+            csv.outputFile();
+        }
+
+        /// <summary>
+        /// DXF出力の対象で計算３が済んでいない最初の段（すべて済んでいれば0）
+        /// </summary>
+        internal int getPairNotCalculated3()
+        {
+            int target = tabControl1.SelectedIndex;
+            for (int i = 0; i < mPages.Count; i++)
+            {
+                if ((target == 0 || target == i + 1) && mPages[i].mCalcuFlag < 3) return i + 1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// 出力フォントを歯車列の出力と各ページに反映する（入力欄は同じ書体の9.75pt）
+        /// </summary>
+        internal void setOutputFont(Font font)
+        {
+            textBoxGTOutput.Font = font;
+            Font fontNotSize = new Font(font.FontFamily, 9.75F, font.Style);
+            foreach (ControlInvGP page in mPages)
+            {
+                page.setOutputFont(font, fontNotSize);
+            }
+        }
+        // メニュー
         //=====================================================================
     }
 }
