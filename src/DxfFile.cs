@@ -281,8 +281,8 @@ namespace GearsTrain
 		/// </summary>
 		private void draftGear()
 		{
-			// The label list is rebuilt for each gear; the width and height estimated at the end
-			// of this method are read by the draft methods below.
+			// The label list is rebuilt for each gear; each draft method estimates the width and
+			// height of this gear's labels (setItemTextSize) before it reads them.
 			mItemTextList.Clear();
 
 			//各値の処理
@@ -507,6 +507,18 @@ namespace GearsTrain
 				draftGBevel();
 			}
 
+			//blockを終了定義する（歯形を含むこのギヤの図形の後）
+			mBlockList.Add("  0");
+			mBlockList.Add("ENDBLK");
+			mBlockList.Add("  8");
+			mBlockList.Add("0");
+		}
+
+		/// <summary>
+		/// このギヤのテキストの幅と高さの概算
+		/// </summary>
+		private void setItemTextSize()
+		{
 			//Viewportの座標取得用、テキストから全体の幅を概算する
 			//実際はこんな単純な挙動ではないと思うが、バランスよく見えればよいので表示には関係ないので概算
 			int words = 0;
@@ -651,6 +663,8 @@ namespace GearsTrain
 		/// </summary>
 		private void draftGHelical()
 		{
+			setItemTextSize();
+
 			//歯先円と歯底円の大きい方を基準にする
 			double aMaxD = Math.Max(mDa, mDf) / 2.0 + mCLLeng;
 
@@ -711,7 +725,7 @@ namespace GearsTrain
 			p3.y = p2.y + mItemTextHight;
 
 
-			//blcokを終了定義する
+			//blockを図形に挿入する
 			addBlockToEntity(p1);
 
 			//--- ブロック定義済みの後に設定すること
@@ -723,6 +737,8 @@ namespace GearsTrain
 		/// </summary>
 		private void draftGWorm()
 		{
+			setItemTextSize();
+
 			//---------------------------------------------------
 			//ブロック定義追加
 			Point p1,p2,p3;
@@ -805,7 +821,7 @@ namespace GearsTrain
 			p3.y = p2.y + mItemTextHight;
 
 
-			//blcokを終了定義する
+			//blockを図形に挿入する
 			addBlockToEntity(p1);
 
 			//--- ブロック定義済みの後に設定すること
@@ -817,6 +833,8 @@ namespace GearsTrain
 		/// </summary>
 		private void draftGBevel()
 		{
+			setItemTextSize();
+
 			//ポイントの配列
 			List<Point> pointL = new List<Point>();
 			
@@ -1067,7 +1085,7 @@ namespace GearsTrain
 				}
 			}
 
-			//blcokを終了定義する
+			//blockを図形に挿入する
 			addBlockToEntity(pMin);
 
 			//--- ブロック定義済みの後に設定すること
