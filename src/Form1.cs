@@ -220,53 +220,17 @@ namespace GearsTrain
 
         private void toolStripMenuItemOpen_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Filter = "XMLファイル (*.xml)|*.xml";
-                if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                try
-                {
-                    openFile(dialog.FileName);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            runWithFile(new OpenFileDialog(), "XMLファイル (*.xml)|*.xml", openFile);
         }
 
         private void toolStripMenuItemSave_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog())
-            {
-                dialog.Filter = "XMLファイル (*.xml)|*.xml";
-                if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                try
-                {
-                    saveFile(dialog.FileName);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            runWithFile(new SaveFileDialog(), "XMLファイル (*.xml)|*.xml", saveFile);
         }
 
         private void toolStripMenuItemCsv_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog())
-            {
-                dialog.Filter = "CSVファイル (*.csv)|*.csv";
-                if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                try
-                {
-                    outputCsvFile(dialog.FileName);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            runWithFile(new SaveFileDialog(), "CSVファイル (*.csv)|*.csv", outputCsvFile);
         }
 
         private void toolStripMenuItemDxf_Click(object sender, EventArgs e)
@@ -278,21 +242,7 @@ namespace GearsTrain
                 MessageBox.Show(pair.ToString() + " 段の計算３が実行されていません。", "情報", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            using (SaveFileDialog dialog = new SaveFileDialog())
-            {
-                dialog.Filter = "DXFファイル (*.dxf)|*.dxf";
-                if (dialog.ShowDialog(this) != DialogResult.OK) return;
-                try
-                {
-                    DxfFile dxf = new DxfFile(dialog.FileName, tabControl1.SelectedIndex, toolStripMenuItemDxfWhite.Checked);
-                    dxf.makeFile();
-                    dxf.outputFile();
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            runWithFile(new SaveFileDialog(), "DXFファイル (*.dxf)|*.dxf", outputDxfFile);
         }
 
         private void toolStripMenuItemExit_Click(object sender, EventArgs e)
@@ -309,6 +259,26 @@ namespace GearsTrain
                 Properties.Settings.Default.prOutputFont = dialog.Font;
                 Properties.Settings.Default.Save();
                 setOutputFont(dialog.Font);
+            }
+        }
+
+        /// <summary>
+        /// ファイルを選ばせて処理する（エラーはメッセージで示す）
+        /// </summary>
+        private void runWithFile(FileDialog dialog, string filter, Action<string> action)
+        {
+            using (dialog)
+            {
+                dialog.Filter = filter;
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    action(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
@@ -403,6 +373,16 @@ namespace GearsTrain
             CsvFile csv = new CsvFile(fileName, tabControl1.SelectedIndex, textBoxNote.Text);
             csv.makeFile();
             csv.outputFile();
+        }
+
+        /// <summary>
+        /// DXF出力：歯車列タブでは全歯車対、段のタブではその歯車対
+        /// </summary>
+        private void outputDxfFile(string fileName)
+        {
+            DxfFile dxf = new DxfFile(fileName, tabControl1.SelectedIndex, toolStripMenuItemDxfWhite.Checked);
+            dxf.makeFile();
+            dxf.outputFile();
         }
 
         /// <summary>
