@@ -315,9 +315,8 @@ namespace GearsTrain
                 GCalcuHelical.Ba_XnMin(mZv2, mRadAlphan, mXn2, 2, ref result);
                 mD2 = GCalcuHelical.Ba_D(mZ2, mMn2, mRadBeta);
                 mQc1 = GCalcuWorm.Ba_Qc(mD1, mMx1);
-                // The worm's base diameter is given the complement of the axial pressure angle,
-                // whereas the gear's call below passes its transverse angle directly.
-                mDb1 = GCalcuHelical.Ba_Db(mD1, Math.PI / 2 - mRadAlphax);
+                // Both base diameters take the shared axial / transverse pressure angle directly.
+                mDb1 = GCalcuHelical.Ba_Db(mD1, mRadAlphax);
                 mDb2 = GCalcuHelical.Ba_Db(mD2, mRadAlphat);
                 mPz1 = GCalcuWorm.Ba_Pz(mD1, mRadGamma);
                 mPz2 = GCalcuHelical.Ba_Pz(mZ2, mMn2, mRadBeta);

@@ -31,5 +31,19 @@ namespace GearsTrain.Tests
                                      l => l.StartsWith(item + " "));
             Assert.Equal(value, line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1]);
         }
+
+        // The worm's base diameter handed to the drawing is d1·cos αx, as the gear's is d2·cos αt.
+        [Fact]
+        public void WormBaseDiameterUsesCosineOfPressureAngle()
+        {
+            GTrain.setGTrain("", "1", new[] { GTrain.PairType.WormAndHelical });
+            GPair gp = GTrain.mGPs[0];
+            gp.calculate1("3,20,1,1.25,0.38,30,右,右,いいえ,1,40,,0,30,20".Split(','));
+            gp.calculate2(",5,5,6".Split(','));
+            gp.calculate3("0,0,0,0".Split(','));
+
+            GPair.GPValueForDXF v = gp.mValueForDXF;
+            Assert.Equal(30 * Math.Cos(v.Alphat * Math.PI / 180), v.Db1, 9);
+        }
     }
 }
