@@ -384,6 +384,9 @@ namespace GearsTrain
             try
             {
                 string str = GTrain.mGPs[mPairNumber - 1].calculate1(mBasicValues);     // 計算１
+                // New basics void the later stages, as with the stage 1 button.
+                mCalcuFlag = 1;
+                GTrain.mCalcuFlag[mPairNumber - 1] = false;
                 // This repeats the internal-gear stress-box rule from stage 1, but here the
                 // disabled box is not cleared.
                 if (mPairType == GTrain.PairType.Internal || mPairType == GTrain.PairType.InternalHelical)
@@ -401,9 +404,11 @@ namespace GearsTrain
                 }
 
                 // Information messages from all four stages are joined into one dialog. An
-                // exception in any stage stops the run and leaves both flags as they were.
+                // exception in any stage stops the run with the level of the last stage done.
                 str += GTrain.mGPs[mPairNumber - 1].calculate2(mThickValues);           // 計算２
+                mCalcuFlag = 2;
                 str += GTrain.mGPs[mPairNumber - 1].calculate3(mDesignValues);          // 計算３
+                mCalcuFlag = 3;
                 str += GTrain.mGPs[mPairNumber - 1].calculate4(mDriveValues);           // 計算４
 
                 textBoxOutput.Text = GTrain.mGPs[mPairNumber - 1].itemsShow1();         // 計算結果を表示
