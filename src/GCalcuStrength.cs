@@ -153,6 +153,7 @@ namespace GearsTrain
                     // (9-1)
                     mSds = mDf / 2 * Math.Sin(phiProvisional)
                             * 2 * Math.Cos(mBeta * deg_rad);
+                    mLds = mDf / 2 * Math.Cos(phiProvisional);
                 }
                 else
                 {
@@ -166,9 +167,8 @@ namespace GearsTrain
 
                     mSds = mr * Math.Sin(phiProvisional - inv_alphar)
                             * 2 * Math.Cos(mBeta * deg_rad);
+                    mLds = mr * Math.Cos(phiProvisional - inv_alphar);
                 }
-
-                mLds = mDf / 2 * Math.Cos(phiProvisional);
                 #endregion
             }
             else
