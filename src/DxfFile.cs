@@ -1192,7 +1192,7 @@ namespace GearsTrain
 
 			// The π factors cancel, giving As = m_St / mD, which is half the arc thickness divided
 			// by the pitch radius. Example: m_St = 3.1416 and d = 40 gives 0.0785 rad.
-			As = 3.141592653589793 * m_St / (mD * 3.141592653589793) ;	// 基準円上の歯厚角
+			As = Math.PI * m_St / (mD * Math.PI) ;	// 基準円上の歯厚角
 
 			for(i = 0; i <= 11; i++)
 			{
@@ -1215,11 +1215,11 @@ namespace GearsTrain
 				{
 					for(i=0;i<=11;i++)
 					{
-						ArG[i] = ArG[i] + 3.141592653589793 + s;
+						ArG[i] = ArG[i] + Math.PI + s;
 					}
 					for(i=0;i<=11;i++)
 					{
-						BrG[i] = BrG[i] + 3.141592653589793 + s;
+						BrG[i] = BrG[i] + Math.PI + s;
 					}
 				}
 			}
@@ -1231,11 +1231,11 @@ namespace GearsTrain
 				{
 					for(i=0;i<=11;i++)
 					{
-						ArG[i] = ArG[i] + 3.141592653589793;
+						ArG[i] = ArG[i] + Math.PI;
 					}
 					for(i=0;i<=11;i++)
 					{
-						BrG[i] = BrG[i] + 3.141592653589793;
+						BrG[i] = BrG[i] + Math.PI;
 					}
 				}
 				else
@@ -1381,7 +1381,7 @@ namespace GearsTrain
 
 			dt = ArG[6] ;
 
-			As = 3.141592653589793 * m_St / (mD * 3.141592653589793) ;	// 基準円上の歯厚角
+			As = Math.PI * m_St / (mD * Math.PI) ;	// 基準円上の歯厚角
 
 			for(i=0;i<=11;i++)
 			{
@@ -1403,8 +1403,8 @@ namespace GearsTrain
 				double s = mPAngt / 2.0 * GCalcu.toRad;
 				for(i = 0; i <= 11; i++)
 				{
-					ArG[i] = ArG[i] - s + 3.141592653589793 ;
-					BrG[i] = BrG[i] - s + 3.141592653589793 ;
+					ArG[i] = ArG[i] - s + Math.PI ;
+					BrG[i] = BrG[i] - s + Math.PI ;
 				}
 			}
 
