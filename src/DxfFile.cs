@@ -1194,12 +1194,12 @@ namespace GearsTrain
 			// by the pitch radius. Example: m_St = 3.1416 and d = 40 gives 0.0785 rad.
 			As = Math.PI * m_St / (mD * Math.PI) ;	// 基準円上の歯厚角
 
-			for(i = 0; i <= 11; i++)
+			for(i = 0; i < pc; i++)
 			{
 				ArG[i] = ArG[i] - dt - As ;
 			}
 
-			for(i = 0; i <= 11; i++)
+			for(i = 0; i < pc; i++)
 			{
 				// The opposite flank is the mirror image about the tooth centre line, so both
 				// flanks are symmetric about angle 0.
@@ -1213,11 +1213,11 @@ namespace GearsTrain
 				//第2歯車は噛み合い位置まで回転させる
 				if(mCurGear == 2)
 				{
-					for(i=0;i<=11;i++)
+					for(i=0;i<pc;i++)
 					{
 						ArG[i] = ArG[i] + Math.PI + s;
 					}
-					for(i=0;i<=11;i++)
+					for(i=0;i<pc;i++)
 					{
 						BrG[i] = BrG[i] + Math.PI + s;
 					}
@@ -1229,28 +1229,28 @@ namespace GearsTrain
 				// which rotation applies depends only on the gear number.
 				if(mCurGear == 1)
 				{
-					for(i=0;i<=11;i++)
+					for(i=0;i<pc;i++)
 					{
 						ArG[i] = ArG[i] + Math.PI;
 					}
-					for(i=0;i<=11;i++)
+					for(i=0;i<pc;i++)
 					{
 						BrG[i] = BrG[i] + Math.PI;
 					}
 				}
 				else
 				{
-					for(i=0;i<=11;i++)
+					for(i=0;i<pc;i++)
 					{
 						ArG[i] = ArG[i] - s;
 					}
-					for(i=0;i<=11;i++)
+					for(i=0;i<pc;i++)
 					{
 						BrG[i] = BrG[i] - s;
 					}
 				}
 			}
-			for(i=0;i<=11;i++)
+			for(i=0;i<pc;i++)
 			{
 				//歯面の座標
 				rx = GrY[i] * Math.Cos(ArG[i]);
@@ -1383,14 +1383,14 @@ namespace GearsTrain
 
 			As = Math.PI * m_St / (mD * Math.PI) ;	// 基準円上の歯厚角
 
-			for(i=0;i<=11;i++)
+			for(i=0;i<pc;i++)
 			{
 				// The sign of As is opposite to the external case because for an internal gear the
 				// material and the space swap sides of the involute.
 				ArG[i] = ArG[i] - dt + As ;
 			}
 
-			for(i = 0; i <= 11;i++)
+			for(i = 0; i < pc;i++)
 			{
 				BrG[i] = ArG[i] * -1.0 ;
 			}
@@ -1401,14 +1401,14 @@ namespace GearsTrain
 			{
 				//噛み合い位置まで回転させる
 				double s = mPAngt / 2.0 * GCalcu.toRad;
-				for(i = 0; i <= 11; i++)
+				for(i = 0; i < pc; i++)
 				{
 					ArG[i] = ArG[i] - s + Math.PI ;
 					BrG[i] = BrG[i] - s + Math.PI ;
 				}
 			}
 
-			for(i = 0; i <= 11;i++)
+			for(i = 0; i < pc;i++)
 			{
 				rx = GrY[i] * Math.Cos(ArG[i]);
 				ry = GrY[i] * Math.Sin(ArG[i]);
