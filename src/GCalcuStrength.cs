@@ -114,11 +114,9 @@ namespace GearsTrain
         internal static void calcuToothBendingStrength()
         {
             #region
-            double deg_rad = Math.PI / 180;
-
             // Angles in this class are given in degrees. tan αt = tan αn / cos β, so β = 0 leaves
             // αt = αn.
-            double alphawt = Math.Atan(Math.Tan(mAlphan * deg_rad) / Math.Cos(mBeta * deg_rad));
+            double alphawt = Math.Atan(Math.Tan(mAlphan * GCalcu.toRad) / Math.Cos(mBeta * GCalcu.toRad));
             double r1 = mRfc * mMn;
             double dummyS = mDb * (m_St / mD + GCalcu.calcuInvolute(alphawt));
             // The π factors cancel, leaving dummyS / mDb.
@@ -152,7 +150,7 @@ namespace GearsTrain
                 {
                     // (9-1)
                     mSds = mDf / 2 * Math.Sin(phiProvisional)
-                            * 2 * Math.Cos(mBeta * deg_rad);
+                            * 2 * Math.Cos(mBeta * GCalcu.toRad);
                     mLds = mDf / 2 * Math.Cos(phiProvisional);
                 }
                 else
@@ -166,7 +164,7 @@ namespace GearsTrain
                     inv_alphar = GCalcu.calcuInvolute(alphar);
 
                     mSds = mr * Math.Sin(phiProvisional - inv_alphar)
-                            * 2 * Math.Cos(mBeta * deg_rad);
+                            * 2 * Math.Cos(mBeta * GCalcu.toRad);
                     mLds = mr * Math.Cos(phiProvisional - inv_alphar);
                 }
                 #endregion
@@ -175,7 +173,7 @@ namespace GearsTrain
             {
                 #region
                 // (2)-1
-                phiS = phiProvisional + 30 * deg_rad;
+                phiS = phiProvisional + 30 * GCalcu.toRad;
 
                 // (2)-3
                 Rc = mDf / 2 + r1;
@@ -229,7 +227,7 @@ namespace GearsTrain
 
                 DELTA_Upsilon = phiProvisional - photS;
                 mSds = x6 * Math.Sin(DELTA_Upsilon)
-                        * 2 * Math.Cos(mBeta * deg_rad);
+                        * 2 * Math.Cos(mBeta * GCalcu.toRad);
 
                 mLds = x6 * Math.Cos(DELTA_Upsilon);
                 #endregion
@@ -264,11 +262,11 @@ namespace GearsTrain
             // (13) -17
             if (mBeta <= 30)
             {
-                mBds = mBw / Math.Cos(mBeta * deg_rad);
+                mBds = mBw / Math.Cos(mBeta * GCalcu.toRad);
             }
             else
             {
-                mBds = mBw / Math.Cos(30 * deg_rad);
+                mBds = mBw / Math.Cos(30 * GCalcu.toRad);
             }
 
             // (18) -19
@@ -329,9 +327,7 @@ namespace GearsTrain
         internal static void calcuToothBendingStrengthWorm()
         {
             #region
-            double deg_rad = Math.PI / 180;
-
-            double alphat = Math.Atan(Math.Tan(mAlphan * deg_rad) / Math.Cos(mGamma * deg_rad));
+            double alphat = Math.Atan(Math.Tan(mAlphan * GCalcu.toRad) / Math.Cos(mGamma * GCalcu.toRad));
             double r1 = mRfc * mMn;
             double dummy_s1 = ((mD - mDf) / 2) * Math.Tan(alphat) * 2 + m_Sx;
 
@@ -343,7 +339,7 @@ namespace GearsTrain
             if (mRfc == 0)
             {
                 // (8)-1
-                mSds = dummy_s1 * Math.Cos(mGamma * deg_rad);
+                mSds = dummy_s1 * Math.Cos(mGamma * GCalcu.toRad);
 
                 // (8)-2
                 mLds = Math.Sqrt(Math.Pow(mDf / 2, 2) - Math.Pow(mSds / 2, 2));
@@ -357,13 +353,13 @@ namespace GearsTrain
                 x4 = x2 - r1 * Math.Cos(alphat);
 
                 // (2)-1-2
-                x5 = x4 + r1 * Math.Cos(30 * deg_rad);
-                x6 = x1 - r1 * Math.Sin(30 * deg_rad);
+                x5 = x4 + r1 * Math.Cos(30 * GCalcu.toRad);
+                x6 = x1 - r1 * Math.Sin(30 * GCalcu.toRad);
                 aroundY = dummy_s1 / 2;
                 y = (aroundY - x5) * 2;
 
                 // (1)
-                mSds = y * Math.Cos(mGamma * deg_rad);
+                mSds = y * Math.Cos(mGamma * GCalcu.toRad);
 
                 // (2)-2-1
                 mLds = Math.Sqrt(Math.Pow(mDf / 2, 2) - Math.Pow(mSds / 2, 2)) + x6;
@@ -397,11 +393,11 @@ namespace GearsTrain
             if (mGamma <= 30)
             {
                 // mGamma and mBeta hold the same value, so the test and the cosine agree.
-                mBds = mBw / Math.Cos(mBeta * deg_rad);
+                mBds = mBw / Math.Cos(mBeta * GCalcu.toRad);
             }
             else
             {
-                mBds = mBw / Math.Cos(30 * deg_rad);
+                mBds = mBw / Math.Cos(30 * GCalcu.toRad);
             }
 
             // (15)-16
@@ -478,9 +474,8 @@ namespace GearsTrain
 
             // Functions
             // Normal
-            double deg_rad = Math.PI / 180;
-            double alpha = mAlphan * deg_rad;
-            double beta = mBeta * deg_rad;
+            double alpha = mAlphan * GCalcu.toRad;
+            double beta = mBeta * GCalcu.toRad;
 
             // This is asin(sin β cos αn), the base helix angle; β = 0 gives 0.
             double eps_alpha = Math.Acos(Math.Sqrt(1 - Math.Pow(Math.Sin(beta) * Math.Cos(alpha), 2)));   // Solved
@@ -506,7 +501,7 @@ namespace GearsTrain
             double rf_m = mRfc * mMn;
             double sSSigma_temp = Math.PI / 4 * mMn - hfc_m * Math.Tan(alpha) - (1 - Math.Sin(alpha)) * rf_m / Math.Cos(alpha);
             double hG = rf_m / mMn - hfc_m / mMn + x;
-            double beta_ = 2 / Z_N * (Math.PI / 2 - sSSigma_temp / mMn) - System.Math.PI / 3;
+            double beta_ = 2 / Z_N * (Math.PI / 2 - sSSigma_temp / mMn) - Math.PI / 3;
 
             // Iteration:
             double beta1 = Math.PI / 6;
@@ -534,7 +529,7 @@ namespace GearsTrain
                 }
             }
 
-            sF = mMn * ( Z_N * Math.Sin(System.Math.PI /3 /* = pi/3 */ - beta1)
+            sF = mMn * ( Z_N * Math.Sin(Math.PI /3 /* = pi/3 */ - beta1)
                         + Math.Sqrt(3) * (hG / Math.Cos(beta1) - rf_m / mMn) );
 
 
@@ -551,7 +546,7 @@ namespace GearsTrain
 
             // alphawt is taken in degrees here.
             wB = 6 * r / mMn * Math.Cos(beta_S)
-                    / (Math.Pow(sF / mMn, 2) * Math.Cos(alphawt * deg_rad));
+                    / (Math.Pow(sF / mMn, 2) * Math.Cos(alphawt * GCalcu.toRad));
 
             // yS
             double func5 = sF / r;
