@@ -47,7 +47,7 @@ namespace GearsTrain
         {
             double zv;
             // Grows quickly with beta, e.g. z 20 at 60° (cos 0.5) gives 160.
-            zv = ((double)z) / (Math.Pow(Math.Cos(beta), 3));
+            zv = z / Math.Pow(Math.Cos(beta), 3);
             return zv;
         }
 

@@ -392,7 +392,7 @@ namespace GearsTrain
             }
 
             // 内歯車に対して外歯車の歯数比
-            a_de = (double)z_1 / (double)z_2;
+            a_de = (double)z_1 / z_2;
             // Involute interference when z_1/z_2 falls below 1 − tan α2/tan αwt.
             a_de1 = 1 - Math.Tan(alpha2) / Math.Tan(alphawt);
             if (a_de < a_de1)
@@ -413,11 +413,11 @@ namespace GearsTrain
             }
 
             // z_1 must be below z_2 so both denominators stay positive.
-            a_de = Math.Asin(Math.Sqrt((1 - Math.Pow(Math.Cos(alpha1) / Math.Cos(alpha2), 2)) / (1 - Math.Pow((double)z_1 / (double)z_2, 2))));
-            a_de1 = Math.Asin(Math.Sqrt((Math.Pow(Math.Cos(alpha2) / Math.Cos(alpha1), 2) - 1) / (Math.Pow((double)z_2 / (double)z_1, 2) - 1)));
+            a_de = Math.Asin(Math.Sqrt((1 - Math.Pow(Math.Cos(alpha1) / Math.Cos(alpha2), 2)) / (1 - Math.Pow((double)z_1 / z_2, 2))));
+            a_de1 = Math.Asin(Math.Sqrt((Math.Pow(Math.Cos(alpha2) / Math.Cos(alpha1), 2) - 1) / (Math.Pow((double)z_2 / z_1, 2) - 1)));
 
             a_de = a_de + GCalcu.calcuInvolute(alpha1) - GCalcu.calcuInvolute(alphawt);
-            a_de1 = (double)z_2 / (double)z_1 * (a_de1 + GCalcu.calcuInvolute(alpha2) - GCalcu.calcuInvolute(alphawt));
+            a_de1 = (double)z_2 / z_1 * (a_de1 + GCalcu.calcuInvolute(alpha2) - GCalcu.calcuInvolute(alphawt));
             if (a_de < a_de1)
             {
                 // Messages accumulate on msg, which this method never clears.
