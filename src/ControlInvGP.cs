@@ -915,8 +915,7 @@ namespace GearsTrain
         /// </summary>
         internal string getOutputText()
         {
-            string resultOutput = textBoxOutput.Text;
-            return resultOutput;
+            return textBoxOutput.Text;
         }
 
 

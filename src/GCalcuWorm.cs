@@ -260,8 +260,7 @@ namespace GearsTrain {
         /// <param name="_sn">變更歯厚</param>
         /// <returns>共通歯厚</returns>
         internal static double De_Sbar(double _sn) {
-            double sBar = _sn;
-            return sBar;
+            return _sn;
         }
         /// <summary>
         /// 最小外径の計算

@@ -1081,8 +1081,7 @@ namespace GearsTrain
         /// </summary>
         protected override string functionMakeDxfFile(ref DxfFile dxf)
         {
-            string status = "";
-            return status;
+            return "";
         }
     }
 }

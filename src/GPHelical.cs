@@ -1064,8 +1064,7 @@ namespace GearsTrain
         {
             // No drawing is written for this pair type. The empty message is returned as it is,
             // and dxf is left unchanged.
-            string mes ="";
-            return mes;
+            return "";
         }
     }
 }

@@ -1022,8 +1022,7 @@ namespace GearsTrain
         //歯直角方式ウォーム・はすば歯車対のDXF出力ファンクション
         protected override string functionMakeDxfFile(ref DxfFile dxf)
         {
-            string result = "";
-            return result;
+            return "";
         }
     }
 }

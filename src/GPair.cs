@@ -652,14 +652,12 @@ namespace GearsTrain{
         /// <param name="names">表示する値の配列</param>
         /// <returns>最大文字数(最低8文字)</returns>
         protected int getMaxLength(ref string[] names) {
-            string tempString;
             int tempLen;
             int maxLen = 0;
             // Every element is measured with countStringLength, so null entries depend on how that
             // method handles them.
             foreach (string s in names) {
-                tempString = s;
-                tempLen = GCalcu.countStringLength(tempString);
+                tempLen = GCalcu.countStringLength(s);
                 if(tempLen > maxLen) {
                     maxLen = tempLen;
                 }

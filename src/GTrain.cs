@@ -596,19 +596,16 @@ namespace GearsTrain
     private static int getItemStringsLength(ref string[] items)
     {
       int ret;
-      int len;
       int preLen;
       int maxLen;
       int minLen = 1;  //＋余裕２になるので注意
-      string str;
 
 
       maxLen = 0;
 
-      for (len = 0, str = null; len < items.Length; len++)
+      for (int i = 0; i < items.Length; i++)
       {
-        str = items[len];
-        preLen = GCalcu.countStringLength(str);
+        preLen = GCalcu.countStringLength(items[i]);
         if (preLen > maxLen)
         {
           maxLen = preLen;
