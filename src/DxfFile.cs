@@ -2041,7 +2041,7 @@ namespace GearsTrain
 		/// <param name="p"></param>
 		/// <param name="radi"></param>
 		/// <returns></returns>
-        private List<string> draftCircle(Point p, double radi, string line, string colo)
+        private List<string> draftCircle(Point p, double radi, string line, string color)
         {
 		    List<string> llp = new List<string>();
 		    llp.Add("  0");
@@ -2051,7 +2051,7 @@ namespace GearsTrain
 		    llp.Add("  6");
 		    llp.Add(line);
 		    llp.Add(" 62");
-		    llp.Add(colo);
+		    llp.Add(color);
 		    llp.Add(" 10");
 		    llp.Add(p.x.ToString());
 		    llp.Add(" 20");
@@ -2069,7 +2069,7 @@ namespace GearsTrain
 		/// <param name="p1"></param>
 		/// <param name="p2"></param>
 		/// <returns></returns>
-        private List<string> draftLineTwoPt(Point p1, Point p2, string line, string colo)
+        private List<string> draftLineTwoPt(Point p1, Point p2, string line, string color)
         {
 		    List<string> llp = new List<string>();
 		    llp.Add("  0");
@@ -2079,7 +2079,7 @@ namespace GearsTrain
 		    llp.Add("  6");
 		    llp.Add(line);
 		    llp.Add(" 62");
-		    llp.Add(colo);
+		    llp.Add(color);
 		    llp.Add(" 10");
 		    llp.Add(p1.x.ToString());
 		    llp.Add(" 20");
@@ -2099,7 +2099,7 @@ namespace GearsTrain
 		/// 単独点を打つ
 		/// </summary>
 		/// <returns></returns>
-		private List<string> draftPoint(Point p, string line, string colo)
+		private List<string> draftPoint(Point p, string line, string color)
 		{
 		    List<string> llp = new List<string>();
 		    //--- POINT定義を追加
@@ -2108,7 +2108,7 @@ namespace GearsTrain
 		    llp.Add("  8");
 		    llp.Add("1");
 		    llp.Add(" 62");
-		    llp.Add(colo);
+		    llp.Add(color);
 		    llp.Add(" 10");
 		    llp.Add(p.x.ToString());
 		    llp.Add(" 20");
@@ -2124,7 +2124,7 @@ namespace GearsTrain
 		/// <param name="p"></param>
 		/// <param name="str"></param>
 		/// <returns></returns>
-		private List<string> draftText(Point p, string str, string colo)
+		private List<string> draftText(Point p, string str, string color)
 		{
 		    List<string> llp = new List<string>();
 		    llp.Add("  0");
@@ -2132,7 +2132,7 @@ namespace GearsTrain
 		    llp.Add("  8");
 		    llp.Add("1");
 		    llp.Add(" 62");
-		    llp.Add(colo);
+		    llp.Add(color);
 		    llp.Add(" 10");
 		    llp.Add(p.x.ToString());
 		    llp.Add(" 20");
@@ -2158,7 +2158,7 @@ namespace GearsTrain
 		/// <param name="pl"></param>
 		/// <returns></returns>
 
-		private List<string> draftPolyline(ref List<Point> pl ,string line, string colo)
+		private List<string> draftPolyline(ref List<Point> pl ,string line, string color)
 		{
 			int pc = pl.Count;
 			
@@ -2172,7 +2172,7 @@ namespace GearsTrain
 		    llp.Add("  6");
 		    llp.Add(line);
 		    llp.Add(" 62");
-		    llp.Add(colo);
+		    llp.Add(color);
 		    // Group 66 = 1 means VERTEX entities follow, so the list must end with SEQEND.
 		    llp.Add(" 66");
 		    llp.Add("     1");
@@ -2193,7 +2193,7 @@ namespace GearsTrain
 		        llp.Add("  6");
 		        llp.Add(line);
 		        llp.Add(" 62");
-		        llp.Add(colo);
+		        llp.Add(color);
 		        llp.Add(" 10");
 		        llp.Add(pl[r].x.ToString());
 		        llp.Add(" 20");
@@ -2209,7 +2209,7 @@ namespace GearsTrain
 		    llp.Add("  6");
 		    llp.Add(line);
 		    llp.Add(" 62");
-		    llp.Add(colo);
+		    llp.Add(color);
 		    return llp;
 		}
 		//----------描画用描画メソッド-------------

@@ -97,15 +97,15 @@ namespace GearsTrain
             // 半角
             string singleByteString = "0123456789.-+*/=(){}[]<>;:,\'@!#$%&^~\\ abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ";
             // 一字句
-            string aaa;        
+            string letter;
             // カウント
             int cnt = 0;
             // Listed characters count one column and any other character counts two, e.g. "ab漢"
             // gives 4. An empty string gives 0.
             for (int nn = 0; nn < name.Length; nn++)
             {
-                aaa = name.Substring(nn, 1);
-                if (singleByteString.Contains(aaa))
+                letter = name.Substring(nn, 1);
+                if (singleByteString.Contains(letter))
                 {
                     cnt++;
                 }
