@@ -236,7 +236,7 @@ namespace GearsTrain {
         /// </summary>
         /// <param name="_sx">增歯厚後の軸方向歯厚</param>
         /// <param name="gamma">ウォームのねじれ角</param>
-        /// <returns>變更歯厚</returns>
+        /// <returns>変更歯厚</returns>
         internal static double De_Sn(double _sx, double gamma) {
             // Axial to normal thickness through cos(gamma).
             double _sn = _sx * System.Math.Cos(gamma);
@@ -247,7 +247,7 @@ namespace GearsTrain {
         /// </summary>
         /// <param name="san">軸方向歯厚</param>
         /// <param name="sn">歯直角方向共通歯厚</param>
-        /// <param name="_sn">變更歯厚</param>
+        /// <param name="_sn">変更歯厚</param>
         /// <returns>変更後の軸方向歯厚</returns>
         internal static double De_San(double san, double sn, double _sn) {
             // The axial thickness shifts by the same amount that the normal thickness changed.
@@ -257,7 +257,7 @@ namespace GearsTrain {
         /// <summary>
         /// 共通歯厚の計算
         /// </summary>
-        /// <param name="_sn">變更歯厚</param>
+        /// <param name="_sn">変更歯厚</param>
         /// <returns>共通歯厚</returns>
         internal static double De_Sbar(double _sn) {
             return _sn;
@@ -270,7 +270,7 @@ namespace GearsTrain {
         /// <param name="gamma">ウォームのねじれ角</param>
         /// <param name="d">ウォームの基準円径</param>
         /// <param name="dp">ピッチ点直径</param>
-        /// <param name="_sn">變更歯厚</param>
+        /// <param name="_sn">変更歯厚</param>
         /// <returns>最小外径</returns>
         internal static double De_Dm(double mn, double alphan, double gamma
                                      , double d, double dp, double _sn) {

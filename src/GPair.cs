@@ -151,7 +151,7 @@ namespace GearsTrain{
         #endregion
 
         #region abstractメソッド
-        //变量的设置
+        //入力値の設定
         /// <summary>
         /// 基本フォームの入力値を出力するための値に変換
         /// </summary>
@@ -280,10 +280,10 @@ namespace GearsTrain{
             mGTLength = len;
         }
         /// <summary>
-        /// 基本项目的计算
+        /// 基本項目の計算
         /// </summary>
-        /// <param name="values">值</param>
-        /// <returns>结果的评论</returns>
+        /// <param name="values">入力値</param>
+        /// <returns>結果に対するコメント</returns>
         internal string calculate1(string[] values) {
             string strOut = "";
 
@@ -316,10 +316,10 @@ namespace GearsTrain{
             return strOut;
         }
         /// <summary>
-        /// 齿厚项目计算
+        /// 歯厚項目の計算
         /// </summary>
-        /// <param name="values">值</param>
-        /// <returns>结果的评论</returns>
+        /// <param name="values">入力値</param>
+        /// <returns>結果に対するコメント</returns>
         internal string calculate2(string[] values) {
             string strOut = "";
 
@@ -343,9 +343,9 @@ namespace GearsTrain{
             return strOut;
         }
         /// <summary>
-        /// 设计项目的计算
+        /// 設計項目の計算
         /// </summary>
-        /// <param name="values">值</param>
+        /// <param name="values">入力値</param>
         /// <returns></returns>
         internal string calculate3(string[] values) {
             string strOut = "";
@@ -371,10 +371,10 @@ namespace GearsTrain{
             return strOut;
         }
         /// <summary>
-        /// 驱动项目计算
+        /// 駆動項目の計算
         /// </summary>
-        /// <param name="values">值</param>
-        /// <returns>结果的评论</returns>
+        /// <param name="values">入力値</param>
+        /// <returns>結果に対するコメント</returns>
         internal string calculate4(string[] values) {
             string strOut = "";
 
@@ -399,7 +399,7 @@ namespace GearsTrain{
             return strOut;
         }
         /// <summary>
-        /// 表示画面用に基本项目配列を文字列に変換
+        /// 表示画面用に基本項目配列を文字列に変換
         /// </summary>
         /// <returns>表示用の文章</returns>
         internal string itemsShow1() {
@@ -460,7 +460,7 @@ namespace GearsTrain{
             return sendString;
         }
         /// <summary>
-        /// 表示画面用に齿厚項目配列を文字列に変換
+        /// 表示画面用に歯厚項目配列を文字列に変換
         /// </summary>
         /// <returns></returns>
         internal string itemsShow2() {
@@ -499,7 +499,7 @@ namespace GearsTrain{
             return sendString;
         }
         /// <summary>
-        /// 表示画面用に设计项目配列を文字列に変換
+        /// 表示画面用に設計項目配列を文字列に変換
         /// </summary>
         /// <returns></returns>
         internal string itemsShow3() {
@@ -540,7 +540,7 @@ namespace GearsTrain{
             return sendString;
         }
         /// <summary>
-        /// 表示画面用に驱动项目配列を文字列に変換
+        /// 表示画面用に駆動項目配列を文字列に変換
         /// </summary>
         /// <returns></returns>
         internal string itemsShow4() {
@@ -584,9 +584,9 @@ namespace GearsTrain{
 
         #region ヘルパーメソッド
         /// <summary>
-        /// 取得项目名的最大文字数.
+        /// 項目名の最大文字数を取得
         /// </summary>
-        /// <param name="items">项目名数组</param>
+        /// <param name="items">項目名の配列</param>
         protected void getItemNamesLength(ref string[,] items) {
             int itemLength = items.GetLength(0);
             string[] temp = new string[itemLength];
@@ -601,7 +601,7 @@ namespace GearsTrain{
             }
         }
         /// <summary>
-        /// 取得值的最大文字数
+        /// 値の最大文字数を取得
         /// </summary>
         /// <param name="caption">列名</param>
         /// <param name="column">列数</param>
@@ -673,7 +673,7 @@ namespace GearsTrain{
 
         #region struct
         /// <summary>
-        /// (GPari)DXF出力用構造体
+        /// (GPair)DXF出力用構造体
         /// </summary>
         internal struct GPValueForDXF{
             internal GTrain.PairType Type;
