@@ -17,7 +17,7 @@ namespace GearsTrain {
             // Asin needs mn*z/d within [-1, 1]; a larger module times thread count than the
             // reference diameter gives NaN. Example: mn=2, z=1, d=40 gives asin(0.05), about 0.05
             // rad.
-            double gamma = System.Math.Asin(mn * z / d);
+            double gamma = Math.Asin(mn * z / d);
             return gamma;
         }
         /// <summary>
@@ -31,13 +31,13 @@ namespace GearsTrain {
         internal static void Ba_Transverse(double mn, double alphan, double xn2, double gamma, ref double[] tr) {
             // Normal-to-transverse conversion divides by cos(gamma), so the transverse module is
             // always at least mn in size. Example: mn=2 at gamma=0.05 gives mt of about 2.0025.
-            double mt = mn / System.Math.Cos(gamma);
+            double mt = mn / Math.Cos(gamma);
             // The transverse pressure angle comes from tan(alphat) = tan(alphan)/cos(gamma), which
             // keeps the tangent ratio consistent across the helix.
-            double alphat = System.Math.Atan(System.Math.Tan(alphan) / System.Math.Cos(gamma));
+            double alphat = Math.Atan(Math.Tan(alphan) / Math.Cos(gamma));
             // The shift coefficient scales by cos(gamma) instead, so xt2*mt stays equal to xn2*mn
             // and the absolute shift is unchanged.
-            double xt2 = xn2 * System.Math.Cos(gamma);
+            double xt2 = xn2 * Math.Cos(gamma);
 
             // Callers read the results by index: [0] module, [1] pressure angle, [2] shift. The
             // array must hold at least three elements.
@@ -54,7 +54,7 @@ namespace GearsTrain {
         internal static double Ba_Zv(int z, double gamma) {
             // This uses cos(pi/2 - gamma), which is sin(gamma), so the result is z/sin^3(gamma). A
             // small lead angle gives a very large value, and gamma=0 gives infinity.
-            double zv = z / System.Math.Pow(System.Math.Cos(Math.PI / 2d - gamma), 3);
+            double zv = z / Math.Pow(Math.Cos(Math.PI / 2d - gamma), 3);
             return zv;
         }
         /// <summary>
@@ -76,7 +76,7 @@ namespace GearsTrain {
         /// <returns>ウォームの軸ピッチ</returns>
         internal static double Ba_Pz(double d, double gamma) {
             // The lead is pi*d*tan(gamma). It grows without bound as gamma approaches pi/2.
-            double pz = Math.PI * d * System.Math.Tan(gamma);
+            double pz = Math.PI * d * Math.Tan(gamma);
             return pz;
         }
         /// <summary>
@@ -99,7 +99,7 @@ namespace GearsTrain {
         internal static double Ba_San(double sn, double ha, double alphan) {
             // This subtracts twice the addendum times tan(alphan) from the reference thickness. A
             // tall addendum or a large pressure angle can make the result zero or negative.
-            double san = sn - 2d * ha * System.Math.Tan(alphan);
+            double san = sn - 2d * ha * Math.Tan(alphan);
             return san;
         }
         /// <summary>
@@ -140,7 +140,7 @@ namespace GearsTrain {
             // This is the chord of the tip circle at radius dw1/2. If dw1 is greater than da1 the
             // square root is NaN, and the clamp below then leaves bw as NaN, because the
             // comparison with NaN is false.
-            double bw = 2d * System.Math.Sqrt(System.Math.Pow(da1 / 2d, 2) - System.Math.Pow(dw1 / 2d, 2));
+            double bw = 2d * Math.Sqrt(Math.Pow(da1 / 2d, 2) - Math.Pow(dw1 / 2d, 2));
             // The result is limited to the wheel face width b2.
             if (b2 < bw) {
                 bw = b2;
@@ -163,10 +163,10 @@ namespace GearsTrain {
             // The numerator adds the worm-side path, the wheel tip path along the base circle, and
             // subtracts the pitch-radius term. The result is divided by the axial base pitch
             // pi*mx*cos(alphax).
-            double numerator = (ha1 - xt2 * mx) / System.Math.Sin(alphax)
-                               + System.Math.Sqrt(System.Math.Pow(da2 / 2d, 2) - System.Math.Pow(db2 / 2d, 2))
-                               - d2 / 2d * System.Math.Sin(alphax);
-            double epsia = numerator / (Math.PI * mx * System.Math.Cos(alphax));
+            double numerator = (ha1 - xt2 * mx) / Math.Sin(alphax)
+                               + Math.Sqrt(Math.Pow(da2 / 2d, 2) - Math.Pow(db2 / 2d, 2))
+                               - d2 / 2d * Math.Sin(alphax);
+            double epsia = numerator / (Math.PI * mx * Math.Cos(alphax));
             return epsia;
         }
         /// <summary>
@@ -177,7 +177,7 @@ namespace GearsTrain {
         /// <returns>ピッチ点直径</returns>
         internal static double Ba_Dp(double mn, double alphan) {
             // The value is pi*mn/(2*cos(alphan)). Example: mn=2, alphan=20° gives about 3.343.
-            double dp = Math.PI * mn / (2d * System.Math.Cos(alphan));
+            double dp = Math.PI * mn / (2d * Math.Cos(alphan));
             return dp;
         }
         //調整ウォームの各変数の計算
@@ -193,7 +193,7 @@ namespace GearsTrain {
         internal static void Th_Sbar(double ha, double sx, double sn, double d, double gamma, ref double[] hsbar) {
             // The adjusted addendum adds (sx*sin(gamma)*cos(gamma))^2/(4d) to ha. The correction
             // is always zero or positive. sx is only used here.
-            double haBar = ha + System.Math.Pow(sx * System.Math.Sin(gamma) * System.Math.Cos(gamma), 2) / (4d * d);
+            double haBar = ha + Math.Pow(sx * Math.Sin(gamma) * Math.Cos(gamma), 2) / (4d * d);
             // The common thickness passes through unchanged. Only the addendum is corrected.
             double sBar = sn;
 
@@ -214,9 +214,9 @@ namespace GearsTrain {
         internal static double Th_Dm(double mn, double alphan, double gamma, double d, double dp) {
             // The tan(alphan) term uses the half pitch pi*mn/2. De_Dm uses (pi*mn - _sn) in its
             // place, so the two give equal results only when _sn equals pi*mn/2.
-            double dm = d - Math.PI * mn / (2d * System.Math.Tan(alphan))
-                        + dp * (1 + 1 / System.Math.Sin(alphan))
-                        - System.Math.Pow(dp * System.Math.Cos(alphan) * System.Math.Sin(gamma), 2) / (2d * d);
+            double dm = d - Math.PI * mn / (2d * Math.Tan(alphan))
+                        + dp * (1 + 1 / Math.Sin(alphan))
+                        - Math.Pow(dp * Math.Cos(alphan) * Math.Sin(gamma), 2) / (2d * d);
             return dm;
         }
         //変更歯厚の各変数の計算
@@ -239,7 +239,7 @@ namespace GearsTrain {
         /// <returns>変更歯厚</returns>
         internal static double De_Sn(double _sx, double gamma) {
             // Axial to normal thickness through cos(gamma).
-            double _sn = _sx * System.Math.Cos(gamma);
+            double _sn = _sx * Math.Cos(gamma);
             return _sn;
         }
         /// <summary>
@@ -276,9 +276,9 @@ namespace GearsTrain {
                                      , double d, double dp, double _sn) {
             // This has the same form as Th_Dm, with the half pitch replaced by the remaining space
             // pi*mn - _sn.
-            double dm = d - (Math.PI * mn - _sn) / System.Math.Tan(alphan)
-                        + dp * (1 + 1 / System.Math.Sin(alphan))
-                        - System.Math.Pow(dp * System.Math.Cos(alphan) * System.Math.Sin(gamma), 2) / (2d * d);
+            double dm = d - (Math.PI * mn - _sn) / Math.Tan(alphan)
+                        + dp * (1 + 1 / Math.Sin(alphan))
+                        - Math.Pow(dp * Math.Cos(alphan) * Math.Sin(gamma), 2) / (2d * d);
             return dm;
         }
         /// <summary>
@@ -297,10 +297,10 @@ namespace GearsTrain {
                                         , double mx, double alphax, double deltaA) {
             // This is the same as Ba_Epsia except that deltaA shortens the worm-side path. A
             // larger centre distance growth lowers the contact ratio.
-            double numerator = (ha1 - xt2 * mx - deltaA) / System.Math.Sin(alphax)
-                               + System.Math.Sqrt(System.Math.Pow(da2 / 2d, 2) - System.Math.Pow(db2 / 2d, 2))
-                               - d2 / 2d * System.Math.Sin(alphax);
-            double epsia = numerator / (Math.PI * mx * System.Math.Cos(alphax));
+            double numerator = (ha1 - xt2 * mx - deltaA) / Math.Sin(alphax)
+                               + Math.Sqrt(Math.Pow(da2 / 2d, 2) - Math.Pow(db2 / 2d, 2))
+                               - d2 / 2d * Math.Sin(alphax);
+            double epsia = numerator / (Math.PI * mx * Math.Cos(alphax));
             return epsia;
         }
         /// <summary>
@@ -313,7 +313,7 @@ namespace GearsTrain {
         internal static double De_Alphawt2(double d2, double _dw2, double alphat) {
             // Acos needs d2/_dw2*cos(alphat) to be 1 or less in magnitude; a _dw2 smaller than
             // d2*cos(alphat) gives NaN.
-            double value = System.Math.Acos(d2 / _dw2 * System.Math.Cos(alphat));
+            double value = Math.Acos(d2 / _dw2 * Math.Cos(alphat));
             return value;
         }
         /// <summary>
@@ -328,7 +328,7 @@ namespace GearsTrain {
             // This is the radial distance from the tip circle down to the effective diameter, so
             // thickness is lost on both flanks.
             double a = (da - _dw) / 2d;
-            double swx = sx - 2d * a * System.Math.Tan(alphax);
+            double swx = sx - 2d * a * Math.Tan(alphax);
             return swx;
         }
         /// <summary>
@@ -418,13 +418,13 @@ namespace GearsTrain {
             double f01a = tIn / (dwIn / 2d);
             // The friction term mu appears with opposite signs in the numerator and denominator,
             // so a higher mu always lowers f01b relative to f01a.
-            double f01b = f01a * (System.Math.Cos(alphan) * System.Math.Cos(gamma) - mu * System.Math.Sin(gamma))
-                          / (System.Math.Cos(alphan) * System.Math.Sin(gamma) + mu * System.Math.Cos(gamma));
+            double f01b = f01a * (Math.Cos(alphan) * Math.Cos(gamma) - mu * Math.Sin(gamma))
+                          / (Math.Cos(alphan) * Math.Sin(gamma) + mu * Math.Cos(gamma));
             // The thrust value is set equal to f01b, and the wheel tangential force equals f01a.
             double f01c = f01b;
             double f02a = f01a;
-            double f02b = f01a * System.Math.Sin(alphan)
-                          / (System.Math.Cos(alphan) * System.Math.Sin(gamma) + mu * System.Math.Cos(gamma));
+            double f02b = f01a * Math.Sin(alphan)
+                          / (Math.Cos(alphan) * Math.Sin(gamma) + mu * Math.Cos(gamma));
 
             f[0] = f01a;
             f[1] = f01b;
@@ -448,11 +448,11 @@ namespace GearsTrain {
                                       , double fwx1, double fwx2, double fwr, ref double[] effi) {
             // Forward efficiency is tan(gamma)(1 - mu*tan(gamma)/cos(alphan)) / (tan(gamma) +
             // mu/cos(alphan)). When mu=0 it is exactly 1.
-            double e1 = System.Math.Tan(gamma) * (1 - mu * System.Math.Tan(gamma) / System.Math.Cos(alphan))
-                        / (System.Math.Tan(gamma) + mu / System.Math.Cos(alphan));
+            double e1 = Math.Tan(gamma) * (1 - mu * Math.Tan(gamma) / Math.Cos(alphan))
+                        / (Math.Tan(gamma) + mu / Math.Cos(alphan));
             // Reverse efficiency turns negative once tan(gamma) is below mu/cos(alphan).
-            double e2 = (System.Math.Tan(gamma) - mu / System.Math.Cos(alphan))
-                        / (System.Math.Tan(gamma) * (1 + mu * System.Math.Tan(gamma) / System.Math.Cos(alphan)));
+            double e2 = (Math.Tan(gamma) - mu / Math.Cos(alphan))
+                        / (Math.Tan(gamma) * (1 + mu * Math.Tan(gamma) / Math.Cos(alphan)));
 
             double k1 = mu * fwx1 * (ds / 2d) * e1;
             double k2 = mu * fwx2 * (ds / 2d) * e1;
