@@ -522,15 +522,15 @@ namespace GearsTrain
         /// <returns></returns>
         internal static void Th_Sbar(double mn, double alphan, double zv, double xn, double ha, ref double[] hsbar)
         {
-            double degBeta;
-            // Despite the name, this is in radians: the half tooth angle on the virtual gear. E.g.
-            // zv 20 and xn 0 give π/40 ≈ 0.07854.
-            degBeta = Math.PI / (2 * zv) + 2 * xn * Math.Tan(alphan) / zv;
+            double halfToothAngle;
+            // The half tooth angle on the virtual gear, in radians. E.g. zv 20 and xn 0 give π/40
+            // ≈ 0.07854.
+            halfToothAngle = Math.PI / (2 * zv) + 2 * xn * Math.Tan(alphan) / zv;
             double Hsbarb;
-            Hsbarb = zv * mn * (1.0 - Math.Cos(degBeta)) / 2.0 + ha;
+            Hsbarb = zv * mn * (1.0 - Math.Cos(halfToothAngle)) / 2.0 + ha;
 
             double Hsbara;
-            Hsbara = zv * mn * (Math.Sin(degBeta));
+            Hsbara = zv * mn * (Math.Sin(halfToothAngle));
 
             // hsbar needs two slots: the chordal height first, then the chordal thickness.
             hsbar[0] = Hsbarb;
@@ -659,11 +659,11 @@ namespace GearsTrain
         /// <returns>歯厚デルタ補正後の法線歯厚</returns>
         internal static double De_Sbar(double alphan, double beta, double xn, double zv, double sbar, double delta)
         {
-            double degBeta;
-            degBeta = Math.PI / (2 * zv) + 2 * xn * Math.Tan(alphan) / zv;
+            double halfToothAngle;
+            halfToothAngle = Math.PI / (2 * zv) + 2 * xn * Math.Tan(alphan) / zv;
             double _Sbar;       
             // Uses the same half tooth angle as Th_Sbar, so the two must change together.
-            _Sbar = sbar + delta * Math.Cos(beta) * Math.Cos(degBeta);
+            _Sbar = sbar + delta * Math.Cos(beta) * Math.Cos(halfToothAngle);
             return _Sbar;
         }
 
